@@ -140,6 +140,7 @@ namespace Xenon.Text.YokonagaEditor
             this.txt1.TabIndex = 13;
             this.txt1.Text = "";
             this.txt1.WordWrap = false;
+            this.txt1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt1_KeyDown);
             // 
             // txt2
             // 
@@ -150,6 +151,7 @@ namespace Xenon.Text.YokonagaEditor
             this.txt2.TabIndex = 14;
             this.txt2.Text = "";
             this.txt2.WordWrap = false;
+            this.txt2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt2_KeyDown);
             // 
             // txt3
             // 
@@ -161,6 +163,7 @@ namespace Xenon.Text.YokonagaEditor
             this.txt3.TabIndex = 15;
             this.txt3.Text = "";
             this.txt3.WordWrap = false;
+            this.txt3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt3_KeyDown);
             // 
             // btnSaihyoji
             // 
