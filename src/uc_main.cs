@@ -337,14 +337,21 @@ namespace Xenon.Text.YokonagaEditor
                     sw1 = true;
                     sb2.Append(s3[j]);
                 }
+                // Rows are joined with a separator between them, as MemoryAll was split in Bunkatu.
+                if (sw1 == true && 0 < j)
+                {
+                    sb1.Append(RICH_NEW_LINE);
+                }
                 sb1.Append(sb2.ToString());
-                // A separator is appended after every output line, and Bunkatu also ended each
-                // part with one, so every split and join adds one more trailing line break to
-                // MemoryAll.
-                sb1.Append(RICH_NEW_LINE);
                 j++;
             }
             //ここまで
+            // Bunkatu ended each line of every part with a separator, so the last row holds only
+            // the empty remainders behind it; the separator before that row is dropped.
+            if (sb1.ToString().EndsWith(RICH_NEW_LINE))
+            {
+                sb1.Length -= RICH_NEW_LINE.Length;
+            }
             MemoryAll = sb1.ToString();
             return;
         }
@@ -371,13 +378,11 @@ namespace Xenon.Text.YokonagaEditor
         }
 
         /// <summary>
-        /// Split, join, then split again, so edits in the middle box are merged into MemoryAll
-        /// before the text is cut at the new column. The first Bunkatu runs before the join, so it
-        /// works from the MemoryAll of the last join or load.
+        /// Join, then split, so edits in the middle box are merged into MemoryAll before the text
+        /// is cut at the new column.
         /// </summary>
         private void btnSaihyoji_Click(object sender, EventArgs e)
         {
-            Bunkatu();
             Renketu();
             Bunkatu();
         }
