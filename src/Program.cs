@@ -12,7 +12,6 @@ namespace Xenon.Text.YokonagaEditor
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
             Form form = new Form();
             form.Text = "YokonagaEditor";
             form.ClientSize = new Size(800, 600);
