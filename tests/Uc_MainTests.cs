@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using Xenon.Text.YokonagaEditor;
 using Xunit;
