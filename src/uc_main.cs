@@ -99,6 +99,12 @@ namespace Xenon.Text.YokonagaEditor
         private void OpenFile()
         {
             MemoryAll = File.ReadAllText(Path_openFile);
+            // Bunkatu keeps the boxes at an unusable column, and a save would then join the last
+            // file's parts over this one; the new file is cut from column 0 instead.
+            if (Column1 < 0)
+            {
+                txtColumn1.Text = "0";
+            }
             Bunkatu();
             return;
         }

@@ -82,6 +82,13 @@ namespace Xenon.Text.YokonagaEditor.Tests
             Assert.Equal("えお" + new string('x', 996), ((RichTextBox)Find("txt2")).Lines[0]);
             Assert.Equal("1", ((RichTextBox)Find("txt2")).Lines[1]);
             Assert.Equal("xxxxtail", ((RichTextBox)Find("txt3")).Lines[0]);
+
+            // With no usable column, the next file still replaces the last one's parts.
+            Find("txtColumn1").Text = "x";
+            string other = TempFile("other\n");
+            Open(other);
+            Click("btnSave");
+            Assert.Equal("other\n", File.ReadAllText(other));
         }
 
         [Fact]
