@@ -149,8 +149,8 @@ namespace Xenon.Text.YokonagaEditor
             int i1 = Column1;//先頭列
             int i2 = Column2;//末尾列
             System.Text.StringBuilder sb1;
+            System.Text.StringBuilder sb1a;
             System.Text.StringBuilder sb2;
-            System.Text.StringBuilder sb2a;
             System.Text.StringBuilder sb3;
             System.Text.StringBuilder sb3a;
             string[] ss1;
@@ -162,8 +162,8 @@ namespace Xenon.Text.YokonagaEditor
             {
                 //宣言
                 sb1 = new StringBuilder();
+                sb1a = new StringBuilder();
                 sb2 = new StringBuilder();
-                sb2a = new StringBuilder();
                 sb3 = new StringBuilder();
                 sb3a = new StringBuilder();
 
@@ -184,16 +184,16 @@ namespace Xenon.Text.YokonagaEditor
                     // characters shows characters 1500 to 2499.
                     if (SHOW_LENGTH < ss2[0].Length)
                     {
-                        sb2.Append(ss2[0].Substring(ss2[0].Length - SHOW_LENGTH));
-                        sb2.Append(RICH_NEW_LINE);
+                        sb1a.Append(ss2[0].Substring(ss2[0].Length - SHOW_LENGTH));
+                        sb1a.Append(RICH_NEW_LINE);
                     }
                     else
                     {
-                        sb2.Append(ss2[0]);
-                        sb2.Append(RICH_NEW_LINE);
+                        sb1a.Append(ss2[0]);
+                        sb1a.Append(RICH_NEW_LINE);
                     }
-                    sb2a.Append(ss2[1]);
-                    sb2a.Append(RICH_NEW_LINE);
+                    sb2.Append(ss2[1]);
+                    sb2.Append(RICH_NEW_LINE);
                     sb3.Append(ss2[2]);
                     sb3.Append(RICH_NEW_LINE);
                     // Only the first SHOW_LENGTH columns of the right part are shown; Memory3
@@ -212,10 +212,10 @@ namespace Xenon.Text.YokonagaEditor
 
                 //左ボックス
                 Memory1 = sb1.ToString();
-                txt1.Text = sb2.ToString();
+                txt1.Text = sb1a.ToString();
 
                 //中央ボックス
-                txt2.Text = sb2a.ToString();
+                txt2.Text = sb2.ToString();
 
                 //右ボックス
                 Memory3 = sb3.ToString();
