@@ -65,8 +65,7 @@ namespace Xenon.Text.YokonagaEditor
         {
             get
             {
-                int n = Column1 + SHOW_LENGTH;
-                return n;
+                return Column1 + SHOW_LENGTH;
             }
         }
 
@@ -85,13 +84,12 @@ namespace Xenon.Text.YokonagaEditor
 
         private void btnOpen_Click(object sender, EventArgs e)
         {
-            OpenFileDialog openFileDialog = this.openFileDialog1;
-            DialogResult result = openFileDialog.ShowDialog();
+            DialogResult result = this.openFileDialog1.ShowDialog();
             if (result != DialogResult.OK)
             {
                 return;
             }
-            SetPath_openFile( openFileDialog.FileName);
+            SetPath_openFile(this.openFileDialog1.FileName);
             OpenFile();
             return;
         }
@@ -121,8 +119,7 @@ namespace Xenon.Text.YokonagaEditor
                 //保存先ファイル名が未設定のときは、ファイルダイヤログで取得する。
                 if ("" == Path_openFile)
                 {
-                    SaveFileDialog d = this.saveFileDialog1;
-                    DialogResult result = d.ShowDialog();
+                    DialogResult result = this.saveFileDialog1.ShowDialog();
 
                     if (result != DialogResult.OK)
                     {
@@ -130,7 +127,7 @@ namespace Xenon.Text.YokonagaEditor
                         return;
                     }
 
-                    SetPath_openFile(d.FileName);
+                    SetPath_openFile(this.saveFileDialog1.FileName);
                 }
                 // Joins before writing so that the current middle box text goes into the file.
                 Renketu();	//ボタンの上に更新しているので、連結しなくてもいいっちゃいいんだけれども。
