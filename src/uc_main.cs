@@ -176,7 +176,7 @@ namespace Xenon.Text.YokonagaEditor
                     Hankaku.SplitTri(out  ss2, line1, i1, i2);
                     sb1.Append(ss2[0]);
                     sb1.Append(RICH_NEW_LINE);
-                    // Only the last SHOW_LENGTH columns of the left part are shown; the full left
+                    // Only the last SHOW_LENGTH characters of the left part are shown; the full left
                     // part stays in Memory1 so the join restores it. Example: a left part of 2500
                     // characters shows characters 1500 to 2499.
                     if (SHOW_LENGTH < ss2[0].Length)
@@ -193,7 +193,7 @@ namespace Xenon.Text.YokonagaEditor
                     sb2.Append(RICH_NEW_LINE);
                     sb3.Append(ss2[2]);
                     sb3.Append(RICH_NEW_LINE);
-                    // Only the first SHOW_LENGTH columns of the right part are shown; Memory3
+                    // Only the first SHOW_LENGTH characters of the right part are shown; Memory3
                     // keeps the whole part for the join.
                     if (SHOW_LENGTH < ss2[2].Length)
                     {
